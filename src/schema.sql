@@ -1,0 +1,1 @@
+CREATE TABLE Entries (Storekey VARCHAR(255) PRIMARY KEY, Content TEXT NOT NULL);
