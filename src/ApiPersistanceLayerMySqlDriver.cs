@@ -40,8 +40,8 @@ namespace Jalvavik.Api.Persistance.MySqlDriver
                 }
 
                 // LIMIT is appended before OFFSET because MySQL only accepts them in that order.
-                if (filter.Limit != null)
-                    filterClause += $" LIMIT {filter.Limit.Value}";
+                if (filter.Limit != null || filter.Offset != null)
+                    filterClause += $" LIMIT {filter.Limit ?? long.MaxValue}";
 
                 if (filter.Offset != null)
                     filterClause += $" OFFSET {filter.Offset.Value}";

@@ -12,11 +12,12 @@ namespace Jalvavik.Api.Persistance.MySqlDriver.Tests
         [DataRow("alp", "second", null, null, "alpha,beta")]
         [DataRow(" ", "second", null, null, "beta")]
         [DataRow(null, null, 1, 1, "beta")]
+        [DataRow(null, null, null, 1, "beta,o'neil x")]
         public void GetsMatchingEntries(string keyLike, string contentLike, int? limit, int? offset, string expected)
         {
             var options = new ApiPersistanceLayerOptions();
             options.UseMySqlDriver("Server=/run/mysqld/mysqld.sock;Protocol=unix;Uid=root;Database=test");
-            var filter = keyLike is null && contentLike is null && limit is null ? null
+            var filter = keyLike is null && contentLike is null && offset is null ? null
                 : new ApiPersistanceLayerGetEntryFilter { KeyLike = keyLike, ContentLike = contentLike, Limit = limit, Offset = offset };
 
             Assert.AreEqual(expected, string.Join(",", options.Driver!.GetEntries(filter).Keys));
