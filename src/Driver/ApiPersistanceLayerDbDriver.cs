@@ -27,7 +27,7 @@ namespace Jalvavik.Api.Persistance.Driver
             using var connection = CreateConnection();
             connection.Open();
             using var command = connection.CreateCommand();
-            // A condition needs WHERE; LIMIT or OFFSET alone starts with a space
+            // A condition needs WHERE; a LIMIT alone starts with a space
             command.CommandText = "SELECT Storekey, Content FROM Entries" + (clause.IsValidStr() && clause[0] != ' ' ? " WHERE " : "") + clause;
             using var reader = command.ExecuteReader();
             var entries = new Dictionary<string, string>();
