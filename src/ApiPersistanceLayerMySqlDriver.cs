@@ -3,7 +3,6 @@ using Jalvavik.Api.Persistance.Driver;
 using Jalvavik.Api.Persistance.Model;
 using Jalvavik.Core.Extensions;
 using System.Data;
-using System.Runtime.CompilerServices;
 
 namespace Jalvavik.Api.Persistance.MySqlDriver
 {
